@@ -11,7 +11,7 @@ namespace UsingDLINQ
         [Column(Name = "CategoryName")]
         public string KategoriAdi;
 
-        private EntitySet<Urun> m_urunDetay;
+        private EntitySet<Urun> m_urunDetay = new EntitySet<Urun>();
 
         /// <summary>
         /// OtherKey names the Urun field holding the foreign key, so it must stay in step with
